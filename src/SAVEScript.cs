@@ -381,9 +381,8 @@ public class SAVEScript : MonoBehaviour {
 		MANAGERscript.HISArmy = 0;
 		MANAGERscript.testpowrotuarmi = false;
 	
-		// The loops cover indices 1 to 39 and leave index 0 as it is. Each array must hold at
-		// least 40 elements, or the assignment throws.
-		for (int i = 1;i<40;i++){
+		// Each loop covers its own array from index 1 and leaves index 0 as it is.
+		for (int i = 1;i<PodbojScript.add1timefromconquer.Length;i++){
 		PodbojScript.add1timefromconquer[i] = true;
 	
 			
@@ -395,14 +394,14 @@ public class SAVEScript : MonoBehaviour {
 		PodbojScript.CASHfromconquer = 0;
 	
 		
-		for (int i = 1;i<40;i++){
+		for (int i = 1;i<upgradescript.test1razu.Length;i++){
 			upgradescript.test1razu[i] = true;
 		}
-		for (int i = 1;i<40;i++){
+		for (int i = 1;i<upgradescript.czy_kupione.Length;i++){
 			upgradescript.czy_kupione[i] = false;
 		}
 	
-		for (int i = 1;i<40;i++){
+		for (int i = 1;i<upgradescript.SH.Length;i++){
 			upgradescript.SH[i] = 0;
 		}
 	
