@@ -201,7 +201,8 @@ public class MatchSc : MonoBehaviour {
 
 	public void Check3match(){
 		// Both directions are marked before anything falls, so a tile shared by a row run and a
-		// column run is cleared once.
+		// column run is cleared once. They judge a snapshot of the board taken after the swap.
+		Update ();
 		CHECKkol ();
 		CHECKwier ();
 		SpadajaNowe ();
@@ -210,8 +211,8 @@ public class MatchSc : MonoBehaviour {
 	public void CHECKkol(){
 		for (int kol = 5; kol > 0; kol--) {
 			for (int wier = 1; wier < 6; wier++) {
-				// Runs are judged on TEST, last frame's snapshot, so marking tiles with 10 here
-				// does not change detection during the pass.
+				// Runs are judged on TEST, the snapshot Check3match takes, so marking tiles with 10
+				// here does not change detection during the pass.
 				if (TEST [wier, kol] == TEST [wier - 1, kol] && TEST [wier - 1, kol] == TEST [wier - 2, kol]) {
 					if(TEST [wier - 2, kol] == TEST [wier - 3, kol])
 					{
