@@ -16,4 +16,15 @@ public class MenuTests : Scena
 		Assert.NotNull(Obiekt("Manager"));
 		Assert.Null(Obiekt("Menu"));
 	}
+
+	[Fact]
+	public void LinkButtonShowsAfterFiveSecondsAndOpensItsAddress()
+	{
+		Program.Czekaj(4.8f);
+		Assert.False(Aktywny("URL.Button"));
+		Program.Czekaj(0.4f);
+		Assert.True(Aktywny("URL.Button"));
+
+		Assert.StartsWith("open URL: http", Wyjscie(() => Kliknij("URL.Button")));
+	}
 }

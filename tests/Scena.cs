@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Each test loads its scene as the example builds it, from the statics that the program starts
@@ -29,11 +31,17 @@ public abstract class Scena
 
 	protected Scena(string scena)
 	{
+		PlayerPrefs.DeleteAll();
+		Uruchom(scena);
+	}
+
+	// Starts the program again on that scene; the preferences stay.
+	protected static void Uruchom(string scena)
+	{
 		foreach ((FieldInfo pole, object wartosc) in Poczatek)
 			pole.SetValue(null, Kopia(wartosc));
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		AudioListener.pause = false;
-		PlayerPrefs.DeleteAll();
 		Sceny.Zarejestruj();
 		Engine.LoadScene(scena);
 		Engine.Frame(Program.Klatka);
@@ -49,9 +57,36 @@ public abstract class Scena
 		return Obiekt(nazwa).GetComponent<T>();
 	}
 
+	protected static string Tekst(string nazwa)
+	{
+		return Skrypt<Text>(nazwa).text;
+	}
+
+	protected static bool Aktywny(string nazwa)
+	{
+		return Obiekt(nazwa).activeInHierarchy;
+	}
+
 	protected static void Kliknij(params string[] nazwy)
 	{
 		foreach (string nazwa in nazwy)
 			Program.Kliknij(nazwa);
+	}
+
+	// What the code printed: sounds played and addresses opened.
+	protected static string Wyjscie(Action kod)
+	{
+		TextWriter dawne = Console.Out;
+		StringWriter wyjscie = new StringWriter();
+		Console.SetOut(wyjscie);
+		try
+		{
+			kod();
+		}
+		finally
+		{
+			Console.SetOut(dawne);
+		}
+		return wyjscie.ToString();
 	}
 }
