@@ -706,8 +706,8 @@ public void gameoverclose(){
 			AGE5ile.text = "";
 		}
 		
-	// age_help forces ages to advance in order, one step per frame at most, even if TECH passes
-	// several thresholds at once.
+	// age_help forces ages to advance in order; TECH past several thresholds at once reaches them
+	// all in one frame.
 	if ((TECH > Era1) && (age_help == 0)) {
 			Age0_1_2_3 = 1;
 			age_help = 1;
@@ -774,9 +774,10 @@ public void gameoverclose(){
 
 
 
-		// The rebuild runs once per age because testage1 is advanced. The POMOC2 blocks re-enable
-		// objects without repeating the count and cost changes.
-		if ((Age0_1_2_3 == 1) && (testage1 == 0)) {
+		// The rebuild runs once per age because testage1 is advanced, age by age, so ages reached
+		// in one frame are all rebuilt. The POMOC2 blocks re-enable objects without repeating the
+		// count and cost changes.
+		if ((Age0_1_2_3 >= 1) && (testage1 == 0)) {
 			camp.SetActive(false);
 			hodowla.SetActive(true);
 			Farm.SetActive(true);
@@ -807,7 +808,7 @@ public void gameoverclose(){
 	//age 1 
 		
 
-		if ((Age0_1_2_3 == 2) && (testage1 == 1))   {
+		if ((Age0_1_2_3 >= 2) && (testage1 == 1))   {
 			Rybaki.SetActive(true);
 			Tartak.SetActive(true);
 			Latarnia.SetActive(true);
@@ -836,7 +837,7 @@ public void gameoverclose(){
 
 		// Age 3 converts four building lines at once. Each new line takes its count from its
 		// predecessor before the predecessor is switched off.
-		if ((Age0_1_2_3 == 3) && (testage1 == 2)) {
+		if ((Age0_1_2_3 >= 3) && (testage1 == 2)) {
 			Cave.SetActive(false);
 			Mine.SetActive(true);
 			minewynik.Wynik = Mathf.RoundToInt(cavewynik.Wynik*przebudowadomkow);
@@ -908,7 +909,7 @@ public void gameoverclose(){
 			POMOCneutral2 = false;
 		}
 		
-		if ((Age0_1_2_3 == 4) && (testage1 == 3)) {
+		if ((Age0_1_2_3 >= 4) && (testage1 == 3)) {
 			Port.SetActive(true);
 			UWM.SetActive(true);
 			Observ.SetActive(true);

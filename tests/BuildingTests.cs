@@ -68,4 +68,14 @@ public class BuildingTests : Scena
 		Assert.False(Aktywny("EraBars.Slider2"));
 		Assert.True(Aktywny("EraBars.Slider3"));
 	}
+
+	[Fact]
+	public void AgesReachedInOneFrameAreAllRebuilt()
+	{
+		// 30 % of the gold buys 15000 tech at once: past Era1 and Era2.
+		MANAGERscript.CASH = 1000000f;
+		Kliknij("Trade.KupTechHigh");
+		Assert.True(Aktywny("hodowla") && Aktywny("Rybaki") && Aktywny("Tartak") && Aktywny("Latarnia"));
+		Assert.False(Aktywny("camp"));
+	}
 }
