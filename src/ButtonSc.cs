@@ -20,6 +20,7 @@ public class ButtonSc : MonoBehaviour
         // Clicking the tile that is already picked cancels the selection.
         if (matchSc.Pozycja[NrW, NrK] == true)
         {
+            matchSc.zerujcheckmove();
             matchSc.ZerujPozycja();
             matchSc.ZerujZ1_Z5();
             czy1zaznaczone = false;

@@ -65,4 +65,16 @@ public class BoardTests : Scena
 		Assert.Equal((2, 1), (Kafel(3, 5).LICZBA, Kafel(4, 5).LICZBA));
 		Assert.False(plansza.Pozycja[3, 5] || plansza.CzyMatch);
 	}
+
+	[Fact]
+	public void CancelledPickLeavesNoMoveBehind()
+	{
+		Szachownica();
+		Kliknij("Board.B12", "Board.B12", "Board.B34");
+
+		// (2,3) was a neighbour of the cancelled pick, not of (3,5): it becomes the new pick.
+		Kliknij("Board.B22");
+		Assert.Equal((1, 2), (Kafel(3, 5).LICZBA, Kafel(2, 3).LICZBA));
+		Assert.True(Skrypt<MatchSc>("Board").Pozycja[2, 3]);
+	}
 }
