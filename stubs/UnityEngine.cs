@@ -105,22 +105,23 @@ namespace UnityEngine
 		static readonly Dictionary<string, MethodInfo> metody = new Dictionary<string, MethodInfo>();
 
 		/// <summary>
-		/// Drops the current scene's objects and builds the scene registered under that name.
+		/// Drops the current scene's objects and builds the scene registered under that name; its
+		/// scripts get Awake and Start during the load, before the next frame or click.
 		/// </summary>
 		public static void LoadScene(string name)
 		{
 			nastepnaScena = null;
 			objects.Clear();
 			scenes[name]();
+			Przygotuj();
 		}
 
 		/// <summary>
-		/// One frame: Awake once for each script on an active object, Start once before its first
-		/// Update, then Update while enabled; a level asked for during the frame loads at its end.
+		/// Awake once for each script on an active object, then Start once for each enabled one;
+		/// gives back all the scripts of the scene.
 		/// </summary>
-		public static void Frame(float deltaTime)
+		static List<MonoBehaviour> Przygotuj()
 		{
-			Time.deltaTime = deltaTime;
 			List<MonoBehaviour> skrypty = new List<MonoBehaviour>();
 			foreach (GameObject o in objects)
 				foreach (Component c in o.komponenty)
@@ -138,7 +139,17 @@ namespace UnityEngine
 					m.poStart = true;
 					Wywolaj(m, "Start");
 				}
-			foreach (MonoBehaviour m in skrypty)
+			return skrypty;
+		}
+
+		/// <summary>
+		/// One frame: Awake and Start for scripts that became active, then Update while enabled; a
+		/// level asked for during the frame loads at its end.
+		/// </summary>
+		public static void Frame(float deltaTime)
+		{
+			Time.deltaTime = deltaTime;
+			foreach (MonoBehaviour m in Przygotuj())
 				if (m.poStart && m.enabled && m.gameObject.activeInHierarchy)
 					Wywolaj(m, "Update");
 			if (nastepnaScena != null)

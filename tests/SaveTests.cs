@@ -41,6 +41,17 @@ public class SaveTests : Scena
 	}
 
 	[Fact]
+	public void LoadRightAfterTheMenuStartsTheGameKeepsTheSavedGold()
+	{
+		MANAGERscript.CASH = 5000f;
+		Kliknij("Save.SAVE");
+
+		Uruchom("sa");
+		Kliknij("Menu.StartIntro", "Save.Zakrywka.LOAD");
+		Assert.Equal(5000f, MANAGERscript.CASH);
+	}
+
+	[Fact]
 	public void LoadWithNoSaveChangesNothing()
 	{
 		MANAGERscript.CASH = 777f;
