@@ -201,6 +201,20 @@ public static class Sceny
 			pierwszy = pierwszy ?? upgrade;
 		}
 
+		// Conquest: the region buttons lie on the map panel; the attack buttons on the region panel,
+		// in the group Manager.buttonyataku that the manager hides while a fight runs.
+		GameObject panstwo = Przycisk("Conquest.PanelPanstwa", podboj.gameObject);
+		podboj.PanelPanstwa = panstwo;
+		man.buttonyataku = Obiekt("Manager.buttonyataku", panstwo);
+		podboj.Atakbutton25 = Przycisk("Conquest.Atakbutton25", man.buttonyataku, podboj.Walka025);
+		podboj.Atakbutton50 = Przycisk("Conquest.Atakbutton50", man.buttonyataku, podboj.Walka050);
+		podboj.Atakbutton100 = Przycisk("Conquest.Atakbutton100", man.buttonyataku, podboj.Walka100);
+		Na(panstwo, podboj.offpanel);
+		podboj.buttony = new GameObject[38];
+		for (int i = 0; i < 38; i++)
+			podboj.buttony[i] = i == 0 ? Przycisk("Conquest.buttony0", panele.Mapapanel) : Przycisk("Conquest.buttony" + i, panele.Mapapanel, Metoda(podboj, "a" + i));
+		Uzupelnij(podboj);
+
 		// Manager
 		GameObject m = man.gameObject;
 		Na(m, man.CASHKlik);
@@ -212,18 +226,6 @@ public static class Sceny
 		Na(man.gameover, man.gameoverclose);
 		Load1Sc wczytaj = m.AddComponent<Load1Sc>();
 		Na(m, wczytaj.StartIntro2);
-
-		// Conquest: the region buttons lie on the map panel.
-		GameObject panstwo = Przycisk("Conquest.PanelPanstwa", podboj.gameObject);
-		podboj.PanelPanstwa = panstwo;
-		podboj.Atakbutton25 = Przycisk("Conquest.Atakbutton25", panstwo, podboj.Walka025);
-		podboj.Atakbutton50 = Przycisk("Conquest.Atakbutton50", panstwo, podboj.Walka050);
-		podboj.Atakbutton100 = Przycisk("Conquest.Atakbutton100", panstwo, podboj.Walka100);
-		Na(panstwo, podboj.offpanel);
-		podboj.buttony = new GameObject[38];
-		for (int i = 0; i < 38; i++)
-			podboj.buttony[i] = i == 0 ? Przycisk("Conquest.buttony0", panele.Mapapanel) : Przycisk("Conquest.buttony" + i, panele.Mapapanel, Metoda(podboj, "a" + i));
-		Uzupelnij(podboj);
 
 		// Battle
 		Uzupelnij(bitwa);

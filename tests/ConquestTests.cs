@@ -68,6 +68,20 @@ public class ConquestTests : Scena
 	}
 
 	[Fact]
+	public void AttackButtonsRefuseASecondAttackWhileAFightRuns()
+	{
+		MANAGERscript.ARMY = 2000f;
+		Atakuj(1, "Atakbutton25");
+		Program.Czekaj(1f);
+		float jego = testpaska.HisArmy;
+		Kliknij("Conquest.buttony2", "Conquest.Atakbutton25");
+
+		Assert.False(Aktywny("Conquest.Atakbutton25"));
+		Assert.InRange(testpaska.MyArmy, 600f, 660f);
+		Assert.InRange(testpaska.HisArmy, jego - 5f, jego);
+	}
+
+	[Fact]
 	public void RetreatReturnsTheSurvivingArmy()
 	{
 		MANAGERscript.ARMY = 900f;
