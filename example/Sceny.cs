@@ -181,6 +181,7 @@ public static class Sceny
 			Podlacz(o, przycisk.clickpanel);
 			Na(przycisk.panel, przycisk.paneloffwonder);
 			przycisk.panel.SetActive(false);
+			przycisk.zakrywacz.SetActive(false);
 			o.SetActive(n == 1);
 		}
 		save.wondbuld = save.Wonder1;
