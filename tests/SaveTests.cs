@@ -103,7 +103,6 @@ public class SaveTests : Scena
 		Kliknij("Save.NAPEWNOnewgame", "Save.czynewgamepanel.tak");
 
 		Assert.NotSame(manager, Obiekt("Manager"));
-		Engine.Frame(Program.Klatka);
 		Assert.Equal((50f, 0f, 0f), (MANAGERscript.CASH, MANAGERscript.ARMY, MANAGERscript.TECH));
 		Assert.Equal(1f, buldScript.EarnSpeedC);
 		Assert.Equal(0.000005f, testpaska.fighttime);
