@@ -225,19 +225,19 @@ public class upgradescript : MonoBehaviour {
 
 				case 19:
 
-					buldScript.EarnSpeedT *= 2.5f;
+					buldScript.EarnSpeedT *= 1.5f;
 					test1razu[upgrade_nr] = false;
 					break;
 
 				case 20:
 
-					buldScript.EarnSpeedA *= 2.5f;
+					buldScript.EarnSpeedA *= 1.5f;
 					test1razu[upgrade_nr] = false;
 					break;
 
 				case 21:
 
-					buldScript.EarnSpeedC *= 2.5f;
+					buldScript.EarnSpeedC *= 1.5f;
 					test1razu[upgrade_nr] = false;
 					break;
 
@@ -279,19 +279,19 @@ public class upgradescript : MonoBehaviour {
 
 				case 28:
 
-					buldScript.EarnSpeedT *= 3f;
+					buldScript.EarnSpeedT *= 2f;
 					test1razu[upgrade_nr] = false;
 					break;
 
 				case 29:
 
-					buldScript.EarnSpeedA *= 3f;
+					buldScript.EarnSpeedA *= 2f;
 					test1razu[upgrade_nr] = false;
 					break;
 
 				case 30:
 
-					buldScript.EarnSpeedC *= 3f;
+					buldScript.EarnSpeedC *= 2f;
 					test1razu[upgrade_nr] = false;
 					break;
 

@@ -29,4 +29,17 @@ public class UpgradeTests : Scena
 		Assert.False(Skrypt<Button>("Upgrade1.tenbutton").interactable);
 		Assert.Equal(2f, buldScript.EarnSpeedC);
 	}
+
+	[Fact]
+	public void GainUpgradesMultiplyByTheFactorTheirLabelsShow()
+	{
+		MANAGERscript.TECH = 1e9f;
+		Kliknij("Panels.ClickTechOn", "Upgrade19.tenbutton");
+		Assert.Equal("Tech gain x1.5", Tekst("Upgrade19.NOiCiekawe"));
+		Assert.Equal(1.5f, buldScript.EarnSpeedT);
+
+		Kliknij("Upgrade28.tenbutton");
+		Assert.Equal("Tech gain x2", Tekst("Upgrade28.NOiCiekawe"));
+		Assert.Equal(3f, buldScript.EarnSpeedT);
+	}
 }
