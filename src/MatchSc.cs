@@ -134,10 +134,10 @@ public class MatchSc : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Resets only cells 1..5. Cells 0 and 6 are never lit by Wpiszpodmianka1 for a neighbour row.
+	/// Resets all seven cells, since a pick in column 1 or 5 lights cell 0 or 6 of its own row.
 	/// </summary>
 	public void ZerujZ1_Z5(){
-		for (int i = 1; i < 6; i++) {
+		for (int i = 0; i < 7; i++) {
 			Z1[i].GetComponent<Image>().color = Color.white;
 			Z2[i].GetComponent<Image>().color = Color.white;
 			Z3[i].GetComponent<Image>().color = Color.white;
