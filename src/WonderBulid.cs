@@ -482,7 +482,7 @@ public class WonderBulid : MonoBehaviour {
                     textUp.text = "Ziggurat";
                     break;
                 case 4:
-                    textUp.text = "Below";
+                    textUp.text = "Hole";
                     break;
                 case 5:
                     textUp.text ="High Light" ;
