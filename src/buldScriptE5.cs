@@ -185,9 +185,8 @@ public class buldScriptE5 : MonoBehaviour {
 			textUp.text = string.Empty + Mathf.Round(buldCost).ToString ("n0");
 		}
 
-		// Value 6 is a step inside the cycle here, so the cost text reappears on that step; at all
-		// other non-zero steps it is blank.
-		if(klik1_4 != 6 && klik1_4 != 0)
+		// Cost is hidden while a cycle is under way; at 7 the cycle has already reset to 0.
+		if(klik1_4 != 7 && klik1_4 != 0)
 		{
 			textUp.text = string.Empty;
 		}

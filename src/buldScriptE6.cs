@@ -201,8 +201,8 @@ public class buldScriptE6 : MonoBehaviour {
 			textUp.text = string.Empty + Mathf.Round(buldCost).ToString ("n0");
 		}
 
-		// Shows the cost again at step 6 of this cycle as well as at rest.
-		if(klik1_4 != 6 && klik1_4 != 0)
+		// Cost is hidden while a cycle is under way; at 8 the cycle has already reset to 0.
+		if(klik1_4 != 8 && klik1_4 != 0)
 		{
 			textUp.text = string.Empty;
 		}
