@@ -163,9 +163,9 @@ public class MatchSc : MonoBehaviour {
 	}
 
 	public void zerujcheckmove(){
-		for (int kol = 0; kol < 12; kol++){
-			for (int wier = 0; wier < 7; wier++){
-					checkmove[kol,wier] = false;
+		for (int wier = 0; wier < 12; wier++){
+			for (int kol = 0; kol < 7; kol++){
+					checkmove[wier,kol] = false;
 				}
 			}
 	}
@@ -178,23 +178,23 @@ public class MatchSc : MonoBehaviour {
 	public void SpadajaNowe()
 	{
 		// Going from row 5 down means a cleared tile pulls its column down one step. Each step
-		// reads up to row kol+5, at most row 10.
-		for(int kol = 5; kol>0; kol--)
-		{ for(int wier = 1; wier<6; wier++)
+		// reads up to row wier+5, at most row 10.
+		for(int wier = 5; wier>0; wier--)
+		{ for(int kol = 1; kol<6; kol++)
 			    {
-				if(SSS[kol,wier].LICZBA == 10)
+				if(SSS[wier,kol].LICZBA == 10)
 				{
 					for(int i=0;i<5;i++)
-					{SSS[kol+i,wier].LICZBA = SSS[kol+i+1,wier].LICZBA;
+					{SSS[wier+i,kol].LICZBA = SSS[wier+i+1,kol].LICZBA;
 					}
 				}
 			}
 		}
 		
 		// Rows 6..10 always get new random values. Range(1,5) on ints gives 1 to 4.
-		for(int kol = 6; kol<11; kol++)
-		{ for(int wier = 1; wier<6; wier++)
-			{SSS[kol,wier].LICZBA = UnityEngine.Random.Range(1,5);
+		for(int wier = 6; wier<11; wier++)
+		{ for(int kol = 1; kol<6; kol++)
+			{SSS[wier,kol].LICZBA = Random.Range(1,5);
 			}
 		}
 	}
@@ -286,9 +286,9 @@ public class MatchSc : MonoBehaviour {
 	void Update () {
 	
 		// Copies all ten rows each frame so match checks see a stable copy of the board.
-		for(int kol=1; kol<11; kol++)
-		{for(int wier=1; wier<6; wier++)
-			{TEST[kol,wier] = SSS[kol,wier].LICZBA;
+		for(int wier=1; wier<11; wier++)
+		{for(int kol=1; kol<6; kol++)
+			{TEST[wier,kol] = SSS[wier,kol].LICZBA;
 
 			}}
 	}
