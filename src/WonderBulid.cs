@@ -92,7 +92,7 @@ public class WonderBulid : MonoBehaviour {
         }
         // Maps progress to one of 12 images by fraction of total steps, e.g. 30 of 50 steps (0.6)
         // is above 0.56, so stage 6.
-        if (klik1_4 >= ile_klikow_nazbudowanie * 1)
+        if (klik1_4 >= ile_klikow_nazbudowanie)
         {
             Bstage1_12 = 12;
         }

@@ -24,10 +24,10 @@ public class sliderypostepuery : MonoBehaviour {
 		skryptMan = MANskrypt.GetComponent<MANAGERscript> ();
 		// The maxima are read once in Start, so later changes to the era thresholds are not
 		// reflected.
-		Slider2ery.maxValue = (float)skryptMan.Era1;
-		Slider3ery.maxValue = (float)skryptMan.Era2;
-		Slider4ery.maxValue = (float)skryptMan.Era3;
-		Slider5ery.maxValue = (float)skryptMan.Era4;
+		Slider2ery.maxValue = skryptMan.Era1;
+		Slider3ery.maxValue = skryptMan.Era2;
+		Slider4ery.maxValue = skryptMan.Era3;
+		Slider5ery.maxValue = skryptMan.Era4;
 
 	}
 	void Update()
