@@ -115,6 +115,6 @@ public class ButtonSc : MonoBehaviour
                 break;
         }
 
-        Liczba_txt.text = string.Empty + LICZBA;
+        Liczba_txt.text = "" + LICZBA;
     }
 }

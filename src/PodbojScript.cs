@@ -163,31 +163,31 @@ public class PodbojScript : MonoBehaviour
 		// smaller unit.
 		if (TabArmiaKraju[NrKraju]>1000000000000000)
 		{
-			textArmiaKraju.text = string.Empty+(TabArmiaKraju[NrKraju]/1000000000000000).ToString("n2")+" Quadrillion";
+			textArmiaKraju.text = ""+(TabArmiaKraju[NrKraju]/1000000000000000).ToString("n2")+" Quadrillion";
 		}
 		else if (TabArmiaKraju[NrKraju]>1000000000000)
 		{
-			textArmiaKraju.text = string.Empty+(TabArmiaKraju[NrKraju]/1000000000000).ToString("n2")+" Trillion";
+			textArmiaKraju.text = ""+(TabArmiaKraju[NrKraju]/1000000000000).ToString("n2")+" Trillion";
 		}
 		else if (TabArmiaKraju[NrKraju]>1000000000)
 		{
-			textArmiaKraju.text = string.Empty+(TabArmiaKraju[NrKraju]/1000000000).ToString("n2")+" Billion";
+			textArmiaKraju.text = ""+(TabArmiaKraju[NrKraju]/1000000000).ToString("n2")+" Billion";
 		}
 		else if (TabArmiaKraju[NrKraju]>1000000)
 		{
-			textArmiaKraju.text = string.Empty+(TabArmiaKraju[NrKraju]/1000000).ToString("n2")+" Million";
+			textArmiaKraju.text = ""+(TabArmiaKraju[NrKraju]/1000000).ToString("n2")+" Million";
 		}
 		else
 		{
-			textArmiaKraju.text = string.Empty+TabArmiaKraju[NrKraju].ToString("n0");
+			textArmiaKraju.text = ""+TabArmiaKraju[NrKraju].ToString("n0");
 		}
 
 		// NazwaKraju has 42 names but the other tables have 38 values, so only indices 0..37 show
 		// a full set of data.
-		textNazwaKraju.text = string.Empty+NazwaKraju[NrKraju];
-		textGoldGain.text = string.Empty+TabGoldGain[NrKraju].ToString("n0");
-		textArmyGain.text = string.Empty+TabArmyGain[NrKraju].ToString("n0");
-		textTechGain.text = string.Empty+TabTechGain[NrKraju].ToString("n0");
+		textNazwaKraju.text = ""+NazwaKraju[NrKraju];
+		textGoldGain.text = ""+TabGoldGain[NrKraju].ToString("n0");
+		textArmyGain.text = ""+TabArmyGain[NrKraju].ToString("n0");
+		textTechGain.text = ""+TabTechGain[NrKraju].ToString("n0");
 	}
 	/// <summary>
 	/// Closing the panel clears czywygaszaczdziala, which every region handler sets when it opens

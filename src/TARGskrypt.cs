@@ -62,9 +62,9 @@ public class TARGskrypt : MonoBehaviour {
         texttechlow = Mathf.RoundToInt(textgoldlow * 0.05f);
         texttechhigh = Mathf.RoundToInt(textgoldhigh  * 0.05f);
 
-        lowarmytext.text=string.Empty+textarmylow+"A for "+textgoldlow+"G";
-        higharmytext.text = string.Empty + textarmyhigh + "A for "+textgoldhigh+"G";
-        lowtechtext.text=string.Empty+texttechlow+"T for "+textgoldlow+"G";
-        hightechtext.text= string.Empty + texttechhigh + "T for "+textgoldhigh+"G";
+        lowarmytext.text=""+textarmylow+"A for "+textgoldlow+"G";
+        higharmytext.text = "" + textarmyhigh + "A for "+textgoldhigh+"G";
+        lowtechtext.text=""+texttechlow+"T for "+textgoldlow+"G";
+        hightechtext.text= "" + texttechhigh + "T for "+textgoldhigh+"G";
 	}
 }

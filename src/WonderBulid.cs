@@ -450,13 +450,13 @@ public class WonderBulid : MonoBehaviour {
         if(!czykupione22)
         {
             if(buldCost>1000000000000000)
-            textUp.text = string.Empty + (buldCost / 1000000000000000).ToString("n2") + " Quadrillion";
+            textUp.text = "" + (buldCost / 1000000000000000).ToString("n2") + " Quadrillion";
             else if (buldCost > 1000000000000)
-                textUp.text = string.Empty + (buldCost / 1000000000000).ToString("n2") + " Trillion";
+                textUp.text = "" + (buldCost / 1000000000000).ToString("n2") + " Trillion";
             else if (buldCost > 1000000000)
-                textUp.text = string.Empty + (buldCost / 1000000000).ToString("n2") + " Billion";
+                textUp.text = "" + (buldCost / 1000000000).ToString("n2") + " Billion";
             else if (buldCost > 1000000)
-                textUp.text = string.Empty + (buldCost / 1000000).ToString("n2") + " Million";
+                textUp.text = "" + (buldCost / 1000000).ToString("n2") + " Million";
             else
                 textUp.text = buldCost.ToString("n0") +" "+NAZWY[whitch_Wonder1_8];
         }
@@ -501,7 +501,7 @@ public class WonderBulid : MonoBehaviour {
         }
         // Remaining steps are shown until the bonus has been applied, then cleared.
         if (Wynik != 2)
-            textDown.text = string.Empty+(ile_klikow_nazbudowanie - klik1_4);
+            textDown.text = ""+(ile_klikow_nazbudowanie - klik1_4);
         else
             textDown.text = string.Empty;
 

@@ -167,19 +167,19 @@ public class buldScript : MonoBehaviour {
         }
 
 
-        textDown.text = string.Empty + Wynik;
+        textDown.text = "" + Wynik;
         // Large costs use short-scale names with three decimals, e.g. 3.2e9 shows as "3.200
         // Bilion".
         if(buldCost>1000000000000000)
-            textUp.text = string.Empty + (buldCost / 1000000000000000).ToString("n3")+" Quadrillion";
+            textUp.text = "" + (buldCost / 1000000000000000).ToString("n3")+" Quadrillion";
         else if(buldCost>1000000000000)
-        textUp.text = string.Empty + (buldCost / 1000000000000).ToString("n3")+ " Trillion"; 
+        textUp.text = "" + (buldCost / 1000000000000).ToString("n3")+ " Trillion"; 
         else if (buldCost > 1000000000)
-            textUp.text = string.Empty + (buldCost / 1000000000).ToString("n3")+" Bilion";
+            textUp.text = "" + (buldCost / 1000000000).ToString("n3")+" Bilion";
         else if (buldCost > 1000000)
-            textUp.text = string.Empty + (buldCost / 1000000).ToString("n3")+" Milion";
+            textUp.text = "" + (buldCost / 1000000).ToString("n3")+" Milion";
         else
-            textUp.text = string.Empty + Mathf.Round(buldCost).ToString("n0");
+            textUp.text = "" + Mathf.Round(buldCost).ToString("n0");
 
         // Cost is hidden while a cycle is under way, since clicking then does not spend gold.
         if(klik1_4!=5&&klik1_4!=0)

@@ -154,23 +154,23 @@ public class buldScriptE2 : MonoBehaviour {
 		// Strict greater-than means exactly 1,000,000 still shows as a plain number.
 		if(buldCost > 1000000000000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000000000000f).ToString ("n3") + " Quadrillion";
+			textUp.text = "" + (buldCost / 1000000000000000f).ToString ("n3") + " Quadrillion";
 		}
 		else if(buldCost > 1000000000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000000000f).ToString ("n3") + " Trillion";
+			textUp.text = "" + (buldCost / 1000000000000f).ToString ("n3") + " Trillion";
 		}
 		else if(buldCost > 1000000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000000f).ToString ("n3") + " Bilion";
+			textUp.text = "" + (buldCost / 1000000000f).ToString ("n3") + " Bilion";
 		}
 		else if(buldCost > 1000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000f).ToString ("n3") + " Milion";
+			textUp.text = "" + (buldCost / 1000000f).ToString ("n3") + " Milion";
 		}
 		else
 		{
-			textUp.text = string.Empty + Mathf.Round(buldCost).ToString ("n0");
+			textUp.text = "" + Mathf.Round(buldCost).ToString ("n0");
 		}
 
 		// The cost is hidden mid-cycle; at 6 the cycle has already reset to 0, so the 8 test never
@@ -181,6 +181,6 @@ public class buldScriptE2 : MonoBehaviour {
 		}
 
 
-		textDown.text = string.Empty + Wynik;
+		textDown.text = "" + Wynik;
 	}
 }

@@ -182,23 +182,23 @@ public class buldScriptE6 : MonoBehaviour {
 		// size.
 		if(buldCost > 1000000000000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000000000000f).ToString ("n3") + " Quadrillion";
+			textUp.text = "" + (buldCost / 1000000000000000f).ToString ("n3") + " Quadrillion";
 		}
 		else if(buldCost > 1000000000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000000000f).ToString ("n3") + " Trillion";
+			textUp.text = "" + (buldCost / 1000000000000f).ToString ("n3") + " Trillion";
 		}
 		else if(buldCost > 1000000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000000f).ToString ("n3") + " Bilion";
+			textUp.text = "" + (buldCost / 1000000000f).ToString ("n3") + " Bilion";
 		}
 		else if(buldCost > 1000000f)
 		{
-			textUp.text = string.Empty + (buldCost / 1000000f).ToString ("n3") + " Milion";
+			textUp.text = "" + (buldCost / 1000000f).ToString ("n3") + " Milion";
 		}
 		else
 		{
-			textUp.text = string.Empty + Mathf.Round(buldCost).ToString ("n0");
+			textUp.text = "" + Mathf.Round(buldCost).ToString ("n0");
 		}
 
 		// Cost is hidden while a cycle is under way; at 8 the cycle has already reset to 0.
@@ -208,6 +208,6 @@ public class buldScriptE6 : MonoBehaviour {
 		}
 
 
-		textDown.text = string.Empty + Wynik;
+		textDown.text = "" + Wynik;
 	}
 }

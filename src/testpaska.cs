@@ -81,45 +81,45 @@ public class testpaska : MonoBehaviour {
 
 		if(MyArmy > 1000000000000000f)
 		{
-			myarmy_text.text = string.Empty + (MyArmy / 1000000000000000f).ToString ("n2") + " Quadrillion";
+			myarmy_text.text = "" + (MyArmy / 1000000000000000f).ToString ("n2") + " Quadrillion";
 		}
 		else if(MyArmy > 1000000000000f)
 		{
-			myarmy_text.text = string.Empty + (MyArmy / 1000000000000f).ToString ("n2") + " Trillion";
+			myarmy_text.text = "" + (MyArmy / 1000000000000f).ToString ("n2") + " Trillion";
 		}
 		else if(MyArmy > 1000000000f)
 		{
-			myarmy_text.text = string.Empty + (MyArmy / 1000000000f).ToString ("n2") + " Billion";
+			myarmy_text.text = "" + (MyArmy / 1000000000f).ToString ("n2") + " Billion";
 		}
 		else if(MyArmy > 1000000f)
 		{
-			myarmy_text.text = string.Empty + (MyArmy / 1000000f).ToString ("n2") + " Million";
+			myarmy_text.text = "" + (MyArmy / 1000000f).ToString ("n2") + " Million";
 		}
 		else
 		{
-			myarmy_text.text = string.Empty + Mathf.Round(MyArmy).ToString("n0");
+			myarmy_text.text = "" + Mathf.Round(MyArmy).ToString("n0");
 		}
 
 
 		if(HisArmy > 1000000000000000f)
 		{
-			hisarmy_text.text = string.Empty + (HisArmy / 1000000000000000f).ToString ("n2") + " Quadrillion";
+			hisarmy_text.text = "" + (HisArmy / 1000000000000000f).ToString ("n2") + " Quadrillion";
 		}
 		else if(HisArmy > 1000000000000f)
 		{
-			hisarmy_text.text = string.Empty + (HisArmy / 1000000000000f).ToString ("n2") + " Trillion";
+			hisarmy_text.text = "" + (HisArmy / 1000000000000f).ToString ("n2") + " Trillion";
 		}
 		else if(HisArmy > 1000000000f)
 		{
-			hisarmy_text.text = string.Empty + (HisArmy / 1000000000f).ToString ("n2") + " Billion";
+			hisarmy_text.text = "" + (HisArmy / 1000000000f).ToString ("n2") + " Billion";
 		}
 		else if(HisArmy > 1000000f)
 		{
-			hisarmy_text.text = string.Empty + (HisArmy / 1000000f).ToString ("n2") + " Million";
+			hisarmy_text.text = "" + (HisArmy / 1000000f).ToString ("n2") + " Million";
 		}
 		else
 		{
-			hisarmy_text.text = string.Empty + Mathf.Round(HisArmy).ToString("n0");
+			hisarmy_text.text = "" + Mathf.Round(HisArmy).ToString("n0");
 		}
 	}
 }

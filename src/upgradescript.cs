@@ -53,10 +53,10 @@ public class upgradescript : MonoBehaviour {
 	{
 		// Price label examples: 12000 shows as "12000", 5000000 as "5.00 Million". Exactly 1000000
 		// is not above 1e6, so it shows as "1000000". "n2" uses the current culture's separators.
-		if (tech_cost[upgrade_nr] > 1e9f) { helpstring = string.Empty + (tech_cost[upgrade_nr] / 1e9f).ToString("n2") + " Billion"; }
+		if (tech_cost[upgrade_nr] > 1e9f) { helpstring = "" + (tech_cost[upgrade_nr] / 1e9f).ToString("n2") + " Billion"; }
 		else if (tech_cost[upgrade_nr] > 1e6f)
-		{ helpstring = string.Empty + (tech_cost[upgrade_nr] / 1e6f).ToString("n2") + " Million"; }
-		else { helpstring = string.Empty + (tech_cost[upgrade_nr]); }
+		{ helpstring = "" + (tech_cost[upgrade_nr] / 1e6f).ToString("n2") + " Million"; }
+		else { helpstring = "" + (tech_cost[upgrade_nr]); }
 
 		// The bar's maximum is the price, so the bar is full once TECH reaches the cost.
 		sliderpostepu.maxValue = tech_cost[upgrade_nr];
@@ -64,7 +64,7 @@ public class upgradescript : MonoBehaviour {
 		sliderpostepu.value = 0;
 		TENbutton = tenbutton.GetComponent<Button>();
 		podpistecha = GetComponentInChildren<Text>();
-		NOiCiekawe.text = string.Empty + nazwaupa[upgrade_nr] + " (" + helpstring + ")";
+		NOiCiekawe.text = "" + nazwaupa[upgrade_nr] + " (" + helpstring + ")";
 	}
 	public void statiscreset()
 	{
